@@ -9,7 +9,6 @@ using MySql.Data.MySqlClient;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using BMeters.Crypto;
-using BMeters.Crypto.AES;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace PCComm //Hydroclima_2

@@ -188,9 +188,9 @@ namespace PCComm
         /// <summary>
         /// The sn argument is not used; the serial-port variant uses a shorter command.
         /// </summary>
-        public static byte[] RFEmptyConfig_Hydroclima2_FW1(uint sn, bool serialPortTransmission = false)
+        public static byte[] RFEmptyConfig_Hydroclima2_FW1(uint sn, bool transmisjaszeregowa = false)
         {
-            if (!serialPortTransmission) return HexToByte("2C010000000000");
+            if (!transmisjaszeregowa) return HexToByte("2C010000000000");
             else return HexToByte("2C0000");
         }
     }

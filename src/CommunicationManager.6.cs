@@ -2,7 +2,6 @@ using BMeters.Crypto;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using PCComm.Models;
-using PCComm.PacketCommands;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using HydroClima2;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -8,9 +7,7 @@ using System.Text;
 using System.Timers;
 using System.Windows.Forms;
 using PCComm.Common.Extensions;
-using PCComm.Communication;
 using PCComm.Models;
-using PCComm.Radio;
 
 namespace PCComm
 {

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using PCComm.Properties;
 using PCComm.Common;
-using S22.Imap;
 using System.Net.Mail;
 
 namespace PCComm

@@ -198,7 +198,7 @@ namespace PCComm
                                     // is saved to file right after each new entry.
                                     bool zeJuzJestNaLiscie = false;
                                     for (int w = 0; w < gvLista.Rows.Count; w++)
-                                        if (gvLista[colZarzadzanieRadioNR.Index, w].Value.ToString().CompareTo(mtbNumerSeryjny.Text) == 0) zeJuzJestNaLiscie = true;
+                                        if (gvLista[colZarzadzanieRadioNR, w].Value.ToString().CompareTo(mtbNumerSeryjny.Text) == 0) zeJuzJestNaLiscie = true;
                                     if (!zeJuzJestNaLiscie)
                                     {
                                         // With detailed entry the form fields go into the row and

@@ -9,7 +9,6 @@ using System.Management;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using MySql.Data.MySqlClient;
-using S22.Imap;
 using Microsoft.VisualBasic;
 using NPOI.HSSF.UserModel;
 

@@ -15,11 +15,8 @@ using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.Util;
 using NPOI.SS.UserModel;
-using S22.Imap;
 using System.Windows.Forms.DataVisualization.Charting;
 using Newtonsoft.Json;
-using PCComm.Crypto;
-using WelnoTix.Crypto;
 
 
 namespace PCComm

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Management;
 
-using S22.Imap;
 using System.Net.Mail;
 using MySql.Data.MySqlClient;
 using NPOI.SS.Formula.Functions;

@@ -10,7 +10,6 @@ using System.Management;
 using MySql.Data.MySqlClient;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
-using S22.Imap;
 using System.Net.Mail;
 
 namespace PCComm

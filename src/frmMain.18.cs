@@ -6,12 +6,9 @@ using MySql.Data.MySqlClient;
 using System.Drawing.Imaging;
 using System.Drawing;
 using System.Security.Cryptography;
-using static PCComm.CustomProperties;
-using static PCComm.Funkcje;
 using NPOI.SS.Formula.Functions;
 using System.Windows.Forms.DataVisualization.Charting;
 using BMeters.Crypto;
-using PCComm.NPODBSection;
 using System.Diagnostics.Eventing.Reader;
 using NPOI.OpenXmlFormats.Dml;
 

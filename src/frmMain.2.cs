@@ -1,15 +1,12 @@
 using System;
 using System.Windows.Forms;
-using HistoriaCieplaEvvinia;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
 using System.Security.Permissions;
-using DataPanels;
 using System.Management;
-using static PCComm.Common;
 
 namespace PCComm
 {

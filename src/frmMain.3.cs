@@ -1,13 +1,10 @@
-using Hydroclima;
 using Microsoft.Win32;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NPOI.HSSF.UserModel;
-using PCComm.BuildInitialReading;
 using PCComm.Common;
 using PCComm.Models;
-using PCComm.Printing;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -17,11 +17,7 @@ namespace PCComm
     using System.IO;
     using System.Text;
     using System.Windows.Forms;
-    using PCComm.Databases;
     using PCComm.Models;
-    using PCComm.Protocol;
-    using PCComm.Serwer;
-    using PCComm.Settings;
 
 
 
@@ -76,7 +72,7 @@ namespace PCComm
 
             //wykonaj przypisanie odczytów które na to czekają a są w buforze (znajdująca się pod okienkiem "Odczyt" przycisk "<-Przypisz odczyty z bufora")
             PrzypiszOdczytyZBufora();
-            backupManager.BACKUP_LOCK_TABODCZYTY = true;
+            backupManager.BACKUP_LOCK_TABODCZYTY = false;
             backupManager.SaveReadings();
         }
 

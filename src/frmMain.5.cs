@@ -11,9 +11,7 @@ using System.Management;
 using Microsoft.Win32;
 using BMeters.Crypto;
 using PCComm.Common;
-using S22.Imap;
 using PCComm.Service;
-using PCComm.Common.AES;
 
 namespace PCComm
 {

@@ -12,7 +12,6 @@ using NPOI.XSSF.UserModel;
 using PCComm.Common;
 using PCComm.Models;
 
-using S22.Imap;
 using BMeters.Crypto.Enums;
 using System.Security.Cryptography;
 using System.Linq;

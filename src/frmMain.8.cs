@@ -20,7 +20,6 @@ using NPOI.Util;
 using NPOI.HSSF.Util;
 using NPOI.XSSF.UserModel;
 using NPOI.XSSF.Util;
-using WelnoTix.Crypto;
 using Newtonsoft.Json;
 using System.Data;
 using System.Linq;

@@ -18,7 +18,6 @@ using NPOI.SS.Util;
 using NPOI.XSSF.Util;
 using NPOI.XSSF.UserModel;
 using Microsoft.Win32;
-using OHMetryr;
 
 namespace PCComm
 {
@@ -481,7 +480,7 @@ namespace PCComm
                     // The four bytes are joined with byte 0 as the lowest. For example, bytes 01
                     // 02 03 04 give 0x04030201, which is 67305985.
                     uint nrSeryjnyBin = hexBCD[0] + (uint)hexBCD[1] * 256 + (uint)hexBCD[2] * 256 * 256 + (uint)hexBCD[3] * 256 * 256 * 256;
-                    tbSerialNo.Text = CommunicationManager.ByteToHex(CommunicationManager.getBrireraAESKey(nrSeryjnyBin));
+                    tbSerialNo.Text = CommunicationManager.ByteToHex(CommunicationManager.getIgorAESKey(nrSeryjnyBin));
                 }
                 catch
                 {

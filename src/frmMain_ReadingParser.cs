@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
-using PCComm.Data;
 using PCComm.Models;
 using PCComm.Common;
 

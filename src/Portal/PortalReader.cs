@@ -134,7 +134,7 @@ namespace PCComm.Portal
             }
         }
 
-        private static List<ZipFileReadings> ProcessZipAttachment(string fileName, bool skipSubject = false)
+        internal static List<ZipFileReadings> ProcessZipAttachment(string fileName, bool skipSubject = false)
         {
             var results = new List<ZipFileReadings>();
             try
