@@ -135,10 +135,8 @@ namespace PCComm //Hydroclima_2
                                                 {
                                                     // An ACK starts a session only when APLdata has at
                                                     // least 8 bytes, because bytes 4..7 feed the hash,
-                                                    // and only in one of the listed modes. OdczytKA is
-                                                    // not in this list, so the OdczytKA case in the
-                                                    // switch below is not reached from this branch.
-                                                    if (H2_h2atch.APLdata != null && H2_h2atch.APLdata.Length > 7 && (TrybTransmisji == TrybTransmisjiEnum.Konfiguracja || TrybTransmisji == TrybTransmisjiEnum.ZnajdzPodzielniki || TrybTransmisji == TrybTransmisjiEnum.OdczytKB || TrybTransmisji == TrybTransmisjiEnum.KasowaniePlomby || TrybTransmisji == TrybTransmisjiEnum.OdczytKompletu || TrybTransmisji == TrybTransmisjiEnum.WlaczTrybDwuczujnikowy || TrybTransmisji == TrybTransmisjiEnum.OdczytID || TrybTransmisji == TrybTransmisjiEnum.KasowanieGrupyC || TrybTransmisji == TrybTransmisjiEnum.OdczytKonfiguracji || TrybTransmisji == TrybTransmisjiEnum.OdczytSTATUSu))
+                                                    // and only in one of the listed modes.
+                                                    if (H2_h2atch.APLdata != null && H2_h2atch.APLdata.Length > 7 && (TrybTransmisji == TrybTransmisjiEnum.Konfiguracja || TrybTransmisji == TrybTransmisjiEnum.ZnajdzPodzielniki || TrybTransmisji == TrybTransmisjiEnum.OdczytKB || TrybTransmisji == TrybTransmisjiEnum.OdczytKA || TrybTransmisji == TrybTransmisjiEnum.KasowaniePlomby || TrybTransmisji == TrybTransmisjiEnum.OdczytKompletu || TrybTransmisji == TrybTransmisjiEnum.WlaczTrybDwuczujnikowy || TrybTransmisji == TrybTransmisjiEnum.OdczytID || TrybTransmisji == TrybTransmisjiEnum.KasowanieGrupyC || TrybTransmisji == TrybTransmisjiEnum.OdczytKonfiguracji || TrybTransmisji == TrybTransmisjiEnum.OdczytSTATUSu))
                                                     {
                                                         // This clears the "final ACK received" flag at the
                                                         // start of each new session. Without it, the

@@ -108,7 +108,7 @@ namespace PCComm
                                     // though it is not in the list; in the listed modes it is
                                     // ignored here.
                                     if (!(TrybTransmisji != TrybTransmisjiEnum.Konfiguracja && TrybTransmisji != TrybTransmisjiEnum.Nic &&
-                                        TrybTransmisji != TrybTransmisjiEnum.OdczytKB && TrybTransmisji != TrybTransmisjiEnum.KasowaniePlomby
+                                        TrybTransmisji != TrybTransmisjiEnum.OdczytKB && TrybTransmisji != TrybTransmisjiEnum.OdczytKA && TrybTransmisji != TrybTransmisjiEnum.KasowaniePlomby
                                         && TrybTransmisji != TrybTransmisjiEnum.WlaczTrybDwuczujnikowy && TrybTransmisji != TrybTransmisjiEnum.OdczytKompletu &&
                                         TrybTransmisji != TrybTransmisjiEnum.OdczytID && TrybTransmisji != TrybTransmisjiEnum.KasowanieGrupyC && TrybTransmisji != TrybTransmisjiEnum.OdczytSTATUSu) || TrybTransmisji == TrybTransmisjiEnum.OdczytKonfiguracji)
                                     {

@@ -36,7 +36,6 @@ namespace PCComm
 				colSortOrder.HeaderText = "template";
 				colSortOrder.Name = "template";
 				colSortOrder.Visible = false;
-				colSortOrder.Width = 0;
 				gvLista.Columns.Add(colSortOrder);
 				for (int i = 0; i < gvLista.Rows.Count; i++)
 				{
@@ -82,7 +81,6 @@ namespace PCComm
 				colSortOrder.HeaderText = "template";
 				colSortOrder.Name = "template";
 				colSortOrder.Visible = false;
-				colSortOrder.Width = 0;
 				gvPodglad.Columns.Add(colSortOrder);
 				for (int i = 0; i < gvPodglad.Rows.Count; i++)
 				{

@@ -783,7 +783,7 @@ namespace PCComm
             try
             {
                 // If the target file is locked, nothing is written and no message is shown.
-                if (IsFileLocked(new FileInfo(sciezkaPliku)))
+                if (File.Exists(sciezkaPliku) && IsFileLocked(new FileInfo(sciezkaPliku)))
                 {
                     return;
                 }

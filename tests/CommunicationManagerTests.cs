@@ -118,6 +118,8 @@ namespace PCComm.Tests
             CommunicationManager._miesiacOkresStart = new byte[] { 0x01, 0x00 };
             CommunicationManager._miesiacOkresKoniec = new byte[] { 0x00, 0x08 };
             CommunicationManager._miesiaceLetnieDOL = new byte[] { 0x38, 0x00 };
+            CommunicationManager._miesiaceWylaczeniaDPW = new byte[2];
+            CommunicationManager._miesiacewylaczoneKomfortDPT = new byte[2];
             CommunicationManager._nowyNrSeryjnyBCD = new byte[] { 0x44, 0x33, 0x22, 0x11 };
 
             byte[] ramka = CommunicationManager.RFConfig_Hydroclima2_FW1(0x10005733, true);

@@ -13,7 +13,7 @@ namespace PCComm.Tests
         [Fact]
         public void ListRecord_AddEditRestore_ThroughDialog()
         {
-            var f = new frmMain();
+            var f = Nowy();
             Gdy<formDodajWodomierz>(d => { K<TextBox>(d, "tbNrWodomierza").Text = "W1"; K<TextBox>(d, "tbNrRadia").Text = "21000101"; K<Button>(d, "btOK").PerformClick(); });
             Klik(f, "btDodajWodomierz_Click");
             Assert.Equal("21000101", f.gvLista[f.colZarzadzanieRadioNR, 0].Value);
@@ -36,7 +36,7 @@ namespace PCComm.Tests
         [Fact]
         public void Search_FindsRecordAndNextOnRepeat()
         {
-            var f = new frmMain();
+            var f = Nowy();
             f.gvLista.Rows.Add("W1", "21000101", "", "", "", "Nowak", "", "");
             f.gvLista.Rows.Add("W2", "21000102", "", "", "", "Kowal", "", "");
             f.gvLista.Rows.Add("W3", "21000103", "", "", "", "Kowalski", "", "");
@@ -57,7 +57,7 @@ namespace PCComm.Tests
         [Fact]
         public void PacketFilter_RefusesSerialOffTheModuleList()
         {
-            var f = new frmMain();
+            var f = Nowy();
             CommunicationManager.ConfigurationModeFiltering = true;
             try
             {
@@ -80,7 +80,7 @@ namespace PCComm.Tests
         [Fact]
         public void Period_AddedAndRemoved()
         {
-            var f = new frmMain();
+            var f = Nowy();
             f.tbOdblokowanieDev.Text = f.hasloSuperAdmin + "okresy";
             Gdy<formAddPeriod>(d => { K<NumericUpDown>(d, "nudMiesiacStart").Value = 3; K<NumericUpDown>(d, "nudMiesiacKoniec").Value = 12; K<Button>(d, "btOK").PerformClick(); });
             Klik(f, "btOkresyAdd_Click");
@@ -96,7 +96,7 @@ namespace PCComm.Tests
         [Fact]
         public void Backup_WritesListAndLockSuspendsIt()
         {
-            var f = new frmMain();
+            var f = Nowy();
             string plik = f.backupDirectory + "lista" + CommunicationManager.applicationDataFilesSuffix + ".15t";
             f.gvLista.Rows.Add("W1", "21000101", "CO", "Polna", "1", "Nowak", "Jan", "Opole");
             f.backupManager.SaveList();
@@ -113,7 +113,7 @@ namespace PCComm.Tests
         [Fact]
         public void Logger_RecordsMatchingRow()
         {
-            var f = new frmMain();
+            var f = Nowy();
             f.tbOdblokowanieDev.Text = "logger";
             DateTime start = DateTime.Now;
             Assert.Equal(UserControls.Logger.Models.LoggerAddingResult.Added, f.multilogger.DodajLogger("21000101", start));
@@ -128,7 +128,7 @@ namespace PCComm.Tests
         [Fact]
         public void Inject99_FillsReadingsBuffer()
         {
-            var f = new frmMain();
+            var f = Nowy();
             CommunicationManager.listaOdczytow.Clear();
             f.tbOdblokowanieDev.Text = "inject99";
             var wpisy = CommunicationManager.listaOdczytow.Cast<object>().Select(x => x.ToString().Substring(0, 10)).ToList();

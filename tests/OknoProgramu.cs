@@ -17,17 +17,36 @@ namespace PCComm.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
                 {
-                    Komunikaty.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    Komunikaty.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string ?? f.Text);
                     f.Close();
                 }
             };
             zamykacz.Start();
+            // Every test starts with an empty radio buffer: the program keeps it in a file across starts.
+            System.IO.File.Delete(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "WelnoTix", "bmtempH2.buff"));
+            CommunicationManager.listaOdczytow.Clear();
+            CommunicationManager.listaBezposrednia.Clear();
+            CommunicationManager.TrybSuperAdministrator = false;
         }
 
         // Texts of the message boxes closed so far.
         protected readonly System.Collections.Generic.List<string> Komunikaty = new System.Collections.Generic.List<string>();
 
-        public virtual void Dispose() => zamykacz.Dispose();
+        readonly System.Collections.Generic.List<Form> okna = new System.Collections.Generic.List<Form>();
+
+        // A window disposed with the test, so its timers stop working on the shared queues.
+        protected frmMain Nowy()
+        {
+            var f = new frmMain();
+            okna.Add(f);
+            return f;
+        }
+
+        public virtual void Dispose()
+        {
+            zamykacz.Dispose();
+            okna.ForEach(f => f.Dispose());
+        }
 
         // The window as it is after a valid activation: the tests of licensed jobs start behind the check.
         protected static frmMain Odblokowany()
