@@ -953,6 +953,7 @@ namespace PCComm
             // LogOdczytow
             // 
             this.LogOdczytow.Interval = 60000;
+            this.LogOdczytow.Tick += new System.EventHandler(this.LogOdczytow_Tick);
             // 
             // timerNaciskacz
             // 

@@ -533,8 +533,14 @@ namespace PCComm
         private void btWlaczLog_Click(object sender, EventArgs e)
         {
             LogOdczytow.Interval = (int)numericUpDown1.Value * 1000;
-            LogOdczytow.Enabled = !LogOdczytow.Enabled;
-            tbSciezkaPlikuLoga.Text = LogOdczytow.Enabled ? tbFolderLogow.Text : "";
+            LogOdczytow.Enabled = true;
+            tbSciezkaPlikuLoga.Text = tbFolderLogow.Text;
+        }
+
+        private void LogOdczytow_Tick(object sender, EventArgs e)
+        {
+            ZapiszLogOdczytow();
+            labOstatniZapisLoga.Text = "Last write: " + DateTime.Now.ToString();
         }
 
         private void numericUpDown1_ValueChanged_1(object sender, EventArgs e)

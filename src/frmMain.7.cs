@@ -601,6 +601,7 @@ namespace PCComm
             else
                 ustawKonfiguracjeWGCiagu(DomyslneParametryENIT);
             BlokadaAktualizacji = false;
+            AktualizujDaneProgramowania();
         }
         private string ciagKonfiguracjiAktualnej()
         {

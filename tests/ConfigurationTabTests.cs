@@ -200,6 +200,7 @@ namespace PCComm.Tests
         {
             string plik = folder + "moje.keys", dodatkowy = folder + "nowe.keys";
             File.WriteAllText(dodatkowy, "21000101;00112233445566778899AABBCCDDEEFF\n21000102;FFEEDDCCBBAA99887766554433221100\n");
+            CommunicationManager.ListaKluczy.Clear(); // as at a first start: no key from an earlier test is carried into the new file
             using (frmMain f = Odblokowany())
             {
                 Odpowiedz(plik);
@@ -273,6 +274,27 @@ namespace PCComm.Tests
                 Klik(f, "btZapiszLog_Click");
             }
             Assert.Empty(Directory.GetFiles(folder, "*", SearchOption.AllDirectories));
+        }
+
+        [Fact]
+        public void J47_LogEnable_WritesTheBufferEveryInterval()
+        {
+            CommunicationManager.listaOdczytow.Clear();
+            using (frmMain f = Odblokowany())
+            {
+                f.Show();
+                f.comm.DisplayWindow = f.rtbDisplay;
+                f.tbOdblokowanieDev.Text = f.hasloSuperAdmin;
+                f.tbFolderLogow.Text = folder;
+                Wstrzyknij(SampleData.H2Readings[0]);
+                Wstrzyknij(SampleData.H2Readings[1]);
+                f.numericUpDown1.Value = 10;
+                Klik(f, "btWlaczLog_Click");
+                for (int i = 0; i < 150 && Directory.GetFiles(folder, "Log *.raw").Length == 0; i++) Czekaj(100);
+                Assert.Matches(@"^Last write: \S", f.labOstatniZapisLoga.Text);
+            }
+            string[] linie = File.ReadAllLines(Directory.GetFiles(folder, "Log *.raw").Single());
+            Assert.Equal(new[] { CommunicationManager.listaOdczytow[0].ToString(), CommunicationManager.listaOdczytow[1].ToString() }, linie.Skip(1));
         }
 
         [Fact]

@@ -113,6 +113,28 @@ namespace PCComm.Tests
             f.Dispose();
         }
 
+        // Default parameters (no default saved): identifier 7F (all blocks and OMS), no function; then, from byte 44:
+        // period 1.01-31.12 with DOL Jun-Aug and DPT May-Sep, WMG 1 and WMM 1, transmission word, 8-18 h, days 1-31, all months.
+        [Fact]
+        public void Defaults_SentAfterFreshStartAndAfterRestore()
+        {
+            CommunicationManager._identyfikatorKonfiguracjiRamki_H2_FW1 = 0; // as in a fresh program
+            CommunicationManager._aktualizacjaParametrowOkresu = CommunicationManager._aktualizacjaWspolczynnikow = false;
+            var f = Odblokowany();
+            PodlaczRadio();
+            Klik(f, "btWywolajIRREQ_Click");
+            for (int i = 0; i < 2; i++)
+            {
+                Nadaj(Ramka(0x44, 0x21));
+                byte[] kfg = Wyslane();
+                Assert.Equal("2C7F00", CommunicationManager.ByteToHexWithoutSpace(kfg.Skip(29).Take(3).ToArray()));
+                Assert.Equal("011F010000080000E000F0010004000480010812011FFF0F", CommunicationManager.ByteToHexWithoutSpace(kfg.Skip(44).Take(24).ToArray()));
+                f.nudWMM.Value = 1.7m;
+                Klik(f, "brPrzywrocDomyslneParametryProgramowania_Click");
+            }
+            f.Dispose();
+        }
+
         [Theory]
         [InlineData("brResetOpenAlarm_Click", MessageTypeEnum.CfgOpenReset)]
         [InlineData("btResetTemperatureAlarm_Click", MessageTypeEnum.GroupCReset)]
