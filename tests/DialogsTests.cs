@@ -10,6 +10,13 @@ namespace PCComm.Tests
 {
     public class DialogsTests : OknoProgramu
     {
+        public override void Dispose()
+        {
+            base.Dispose();
+            CommunicationManager.TrybSuperAdministratorOkresowiec = false; // the period code stays on until the program restarts
+            CommunicationManager.Okresy = new PeriodList();
+        }
+
         [Fact]
         public void ListRecord_AddEditRestore_ThroughDialog()
         {

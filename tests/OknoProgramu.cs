@@ -32,9 +32,9 @@ namespace PCComm.Tests
         // Texts of the message boxes closed so far.
         protected readonly System.Collections.Generic.List<string> Komunikaty = new System.Collections.Generic.List<string>();
 
-        readonly System.Collections.Generic.List<Form> okna = new System.Collections.Generic.List<Form>();
+        // Windows disposed with the test, even when it fails, so their timers stop working on the shared queues.
+        static readonly System.Collections.Generic.List<Form> okna = new System.Collections.Generic.List<Form>();
 
-        // A window disposed with the test, so its timers stop working on the shared queues.
         protected frmMain Nowy()
         {
             var f = new frmMain();
@@ -46,12 +46,14 @@ namespace PCComm.Tests
         {
             zamykacz.Dispose();
             okna.ForEach(f => f.Dispose());
+            okna.Clear();
         }
 
         // The window as it is after a valid activation: the tests of licensed jobs start behind the check.
         protected static frmMain Odblokowany()
         {
             var f = new frmMain();
+            okna.Add(f);
             f.blokadaProgramu = false;
             f.aktywowanyProgram = true;
             f.panelAktywacja.Visible = false;
