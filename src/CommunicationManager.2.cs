@@ -11,6 +11,8 @@ namespace PCComm
             if ((comPort.IsOpen && !semafor && !OdczytZapisBufora) || buffer_injection)
             {
                 semafor = true;
+                try
+                {
 
                 iloscPrzerwan++;
 
@@ -90,8 +92,12 @@ namespace PCComm
                             }
                     }
                 }
-                // Not reset if an exception escapes, so later calls would skip processing.
-                semafor = false;
+                }
+                finally
+                {
+                    // Reset even if an exception escapes, so later calls still process data.
+                    semafor = false;
+                }
             }
 
         }
