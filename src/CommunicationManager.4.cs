@@ -754,7 +754,7 @@ namespace PCComm
             )
         {
             string s = "2C";
-            s += ByteToHexWithoutSpace(new byte[] { _identyfikatorKonfiguracjiRamki_H2_FW1 = (byte)( _identyfikatorKonfiguracjiRamki_H2_FW1 & (transmisjaszeregowa == false ? 0xFF : 0xFE))});
+            s += ByteToHexWithoutSpace(new byte[] { (byte)( _identyfikatorKonfiguracjiRamki_H2_FW1 & (transmisjaszeregowa == false ? 0xFF : 0xFE))});
             s += ByteToHexWithoutSpace(new byte[] { _identyfikatorFunkcji_H2_FW1 });
             if (!transmisjaszeregowa) s += "00000000";
 
