@@ -806,6 +806,8 @@ namespace PCComm
                 {
                     UInt16 aa = (UInt16)(givenDate.Year - 2000);
                     UInt16 b = (UInt16)(givenDate.DayOfYear);
+                    if ((b >= 60) && leapYear(givenDate.Year))
+                        b--;
                     return (UInt16)(((aa<<9)&0xFE00) + (b & 0x1FF));
                 }
                 else
@@ -813,7 +815,10 @@ namespace PCComm
                     UInt16 month = Convert.ToUInt16(data.Substring(0, 2));
                     UInt16 day = Convert.ToUInt16(data.Substring(3, 2));
                     DateTime ubudowanaData = new DateTime(DateTime.Now.Year, month, day);
-                    return (UInt16)(((ubudowanaData.Year << 9) & 0xFE00) + (ubudowanaData.DayOfYear & 0x1FF));
+                    UInt16 dzien = (UInt16)(ubudowanaData.DayOfYear);
+                    if ((dzien >= 60) && leapYear(ubudowanaData.Year))
+                        dzien--;
+                    return (UInt16)(dzien & 0x1FF);
                 }
             }
         }
@@ -886,7 +891,7 @@ namespace PCComm
 
                         byte[] pojedynczyKomunikat = bufor.SubArray(indexy[0], (indexy[1] - indexy[0] + 1));
                         //2. przerobić bufor
-                        bufor = bufor.TrimStart(pojedynczyKomunikat.Length);
+                        bufor = bufor.TrimStart(indexy[0] + pojedynczyKomunikat.Length);
                         //3. spróbować interpretacji
                         byte[] odbieranyKomunikat = pojedynczyKomunikat.CleanSLIPmessage();
                         if (odbieranyKomunikat.Length > 11)
