@@ -20,7 +20,7 @@ namespace PCComm.Portal
 
             var now = DateTime.Now;
             var dT = date.ToString("yyyy-MM-dd");
-            var hbids = string.Join("_", hubIds.Take(5));
+            var hbids = string.Join("_", hubIds);
 
             var fN = dT + "_" + hbids + (lansen ? "_lansen" : "_frc") + ".zip";
 
@@ -86,7 +86,7 @@ namespace PCComm.Portal
         private static byte[] ReadFromPortal(HttpWebRequest request, string body, string xAuthorization)
         {
             var readBytes = new byte[0];
-            var bodyAsBytes = Encoding.ASCII.GetBytes(body);
+            var bodyAsBytes = Encoding.UTF8.GetBytes(body);
 
             request.ContentType = "application/json";
             request.ContentLength = bodyAsBytes.Length;
@@ -105,8 +105,11 @@ namespace PCComm.Portal
             {
                 var responseStream = response.GetResponseStream();
                 using (BinaryReader ireader = new BinaryReader(responseStream))
-
-                    readBytes = ireader.ReadBytes((int)response.ContentLength);
+                {
+                    var ms = new MemoryStream();
+                    ireader.BaseStream.CopyTo(ms);
+                    readBytes = ms.ToArray();
+                }
             }
 
             return readBytes;
@@ -191,7 +194,7 @@ namespace PCComm.Portal
 
         public static byte[] HexToByte(string msg)
         {
-            msg = msg.Replace(" ", "");
+            msg = msg.Replace(" ", "").Replace("\r", "");
             byte[] comBuffer = new byte[msg.Length / 2];
             for (int i = 0; i < msg.Length; i += 2)
                 comBuffer[i / 2] = (byte)Convert.ToByte(msg.Substring(i, 2), 16);
