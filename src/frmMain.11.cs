@@ -562,7 +562,7 @@ namespace PCComm
                         // distinguishable from one another.
                         dataGridViewCellStyle1.SelectionBackColor = Color.FromArgb(
                         panKolorMiesiecznaAktualizacja.BackColor.A,
-                        panKolorMiesiecznaAktualizacja.BackColor.R - 40,
+                        Math.Max(0, panKolorMiesiecznaAktualizacja.BackColor.R - 40),
                         panKolorMiesiecznaAktualizacja.BackColor.G,
                         panKolorMiesiecznaAktualizacja.BackColor.B);
 
@@ -576,7 +576,7 @@ namespace PCComm
                         gvOdczytyKB.Rows[indeks_przypisania_KB1].Cells[colOdczytyKB_TMHm.Index].Value = CommunicationManager.wartoscTemperatury((ushort)(pakiet.APLdata[10] + pakiet.APLdata[11] * 256));
 
                         gvOdczytyKB.Rows[indeks_przypisania_KB1].Cells[colOdczytyKB_DRZm.Index].Value = comm.PodajDate((ushort)(pakiet.APLdata[12] + pakiet.APLdata[13] * 256));
-                        gvOdczytyKB.Rows[indeks_przypisania_KB1].Cells[colOdczytyKB_TMLD1.Index].Value = comm.PodajDate((ushort)(pakiet.APLdata[14] + pakiet.APLdata[15] * 256));
+                        gvOdczytyKB.Rows[indeks_przypisania_KB1].Cells[colOdczytyKB_DOPm.Index].Value = comm.PodajDate((ushort)(pakiet.APLdata[14] + pakiet.APLdata[15] * 256));
                         gvOdczytyKB.Rows[indeks_przypisania_KB1].Cells[colOdczytyKB_TMHDm.Index].Value = comm.PodajDate((ushort)(pakiet.APLdata[16] + pakiet.APLdata[17] * 256));
 
                         gvOdczytyKB.Rows[indeks_przypisania_KB1].Cells[colOdczytyKB_CRm.Index].Value = comm.ThreeBytesToUint32(pakiet.APLdata[18], pakiet.APLdata[19], pakiet.APLdata[20]);
@@ -659,7 +659,7 @@ namespace PCComm
                         dataGridViewCellStyle1.SelectionBackColor = Color.FromArgb(
                         panKolorOkres1.BackColor.A,
                         panKolorOkres1.BackColor.R,
-                        panKolorOkres1.BackColor.G - 40,
+                        Math.Max(0, panKolorOkres1.BackColor.G - 40),
                         panKolorOkres1.BackColor.B);
 
                         gvOdczytyKB.Rows[indeks_przypisania_KB1].Cells[colOdczytyKB_CD1.Index].Style = dataGridViewCellStyle1;
@@ -727,7 +727,7 @@ namespace PCComm
                         panKolorOkres2.BackColor.A,
                         panKolorOkres2.BackColor.R,
                         panKolorOkres2.BackColor.G,
-                        panKolorOkres2.BackColor.B - 40);
+                        Math.Max(0, panKolorOkres2.BackColor.B - 40));
 
                         gvOdczytyKB.Rows[indeks_przypisania_KB1].Cells[colOdczytyKB_CD2.Index].Style = dataGridViewCellStyle1;
                         gvOdczytyKB.Rows[indeks_przypisania_KB1].Cells[colOdczytyKB_C2.Index].Style = dataGridViewCellStyle1;
