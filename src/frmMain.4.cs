@@ -535,8 +535,12 @@ namespace PCComm
                         string str = "{0}";
 
                         //SPECJALNIE dla poprawnego eksportu double i SUint32 do excela
-                        ntype = "Number";
-                        str = "{0:n}";
+                        double liczba;
+                        if (double.TryParse(osc, out liczba))
+                        {
+                            ntype = "Number";
+                            str = "{0:n}";
+                        }
 
                         sb.Append("                <ss:Cell>\n");
                         sb.Append(string.Format("                   <ss:Data ss:Type=\"" + ntype + "\">" + str + "</ss:Data>", osc) + "\n");
@@ -741,9 +745,10 @@ namespace PCComm
                 {
                     try
                     {
+                        zawartosc = "RAW " + Environment.NewLine.ToString();
                         for (int i = 0; i < CommunicationManager.listaOdczytow.Count; i++)
                         {
-                            zawartosc += CommunicationManager.listaOdczytow[i].ToString(); zawartosc += Environment.NewLine.ToString();
+                            zawartosc += Convert.ToString(CommunicationManager.listaOdczytow[i]); zawartosc += Environment.NewLine.ToString();
                         }
                         koniec = true;
                     }
