@@ -487,7 +487,7 @@ namespace PCComm
 							// If the lowest deleted row was the last one, the cursor moves one row
 							// up. For example, deleting row 4 of 5 leaves rows 0–3, so the cursor
 							// goes to row 3.
-							if (index > gvLista.Rows.Count - 1) index--;
+							if (index > gvLista.Rows.Count - 1) index = gvLista.Rows.Count - 1;
 							gvLista.CurrentCell = gvLista[colZarzadzanieNrWodomierza, index];
 						}
 						SprawdzPowtarzalnoscRekordow(false);
