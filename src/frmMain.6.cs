@@ -12,8 +12,7 @@ namespace PCComm
 			{
 				OdlaczDane();
 				System.Data.DataView dv = odczytyTab.DefaultView;
-				dv.Sort = odczytyTab.Columns[colOdczytyNr.Index].ColumnName + " DESC";
-				dv.Sort = odczytyTab.Columns[colOdczytyUlica.Index].ColumnName + " ASC";
+				dv.Sort = odczytyTab.Columns[colOdczytyUlica.Index].ColumnName + " ASC, " + odczytyTab.Columns[colOdczytyNr.Index].ColumnName + " DESC";
 				// ToTable copies the rows in view order into a new table. That is why the grid is
 				// detached before the copy and attached again afterwards.
 				odczytyTab = dv.ToTable();
