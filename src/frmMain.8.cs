@@ -68,6 +68,7 @@ namespace PCComm
                     if (comm.GALNENIX_VERSION)
                         buffer = new StringBuilder("ECVSW buffer RAW " + DateTime.Now.ToString() + Environment.NewLine.ToString());
                     bool zapisano = false;
+                    int dlugoscNaglowka = buffer.Length;
                     CommunicationManager.blokadaStosu = true;
                     // The copy loop repeats until one full pass over listaOdczytow finishes
                     // without an exception. The two flags are set beforehand so that other code
@@ -83,7 +84,7 @@ namespace PCComm
                             }
                             zapisano = true;
                         }
-                        catch { }
+                        catch { buffer.Length = dlugoscNaglowka; }
                     }
                     // Both flags must be cleared on this path. If they stay raised after the copy,
                     // any code that checks them keeps waiting.
@@ -510,6 +511,7 @@ namespace PCComm
             }
             liczZywotnosc();
             AktualizujDaneProgramowania();
+            semaforPrzeciwRekurencji = false;
         }
 
 
@@ -789,6 +791,7 @@ namespace PCComm
                 }
                 StringBuilder buffer = new StringBuilder("RAW " + DateTime.Now.ToString() + Environment.NewLine.ToString());
                 bool skopiowano = false;
+                int dlugoscNaglowka = buffer.Length;
                 // Same copy-with-retry scheme as btBufferSave_Click. Both flags are cleared before
                 // the disk write.
                 CommunicationManager.blokadaStosu = true;
@@ -804,7 +807,7 @@ namespace PCComm
                         }
                         skopiowano = true;
                     }
-                    catch { }
+                    catch { buffer.Length = dlugoscNaglowka; }
                 }
                 CommunicationManager.OdczytZapisBufora = false;
                 CommunicationManager.blokadaStosu = false;
