@@ -620,9 +620,9 @@ namespace PCComm
                 else
                 {
                     // This is the month distance across the year end. For example, a period in
-                    // month 11 and a reading month of 1 give 11 - (12 - 1) = 0, so the result is
-                    // false.
-                    roznica = dataOkresu.Month - (12 - dataOdczytu.Month);
+                    // month 11 and a reading month of 1 give 1 + 12 - 11 = 2, so the result is
+                    // true.
+                    roznica = dataOdczytu.Month + 12 - dataOkresu.Month;
                 }
 
                 if (roznica > 0)
