@@ -854,6 +854,8 @@ namespace PCComm
                 if (!semafor)
                 {
                     semafor = true;
+                    try
+                    {
                     iloscPrzerwan++;
 
                     int addToEnd = bufor.Length;                    
@@ -906,7 +908,12 @@ namespace PCComm
                         }
                         indexy = bufor.IndexOfAll(0xC0);
                     }
-                    semafor = false;
+                    }
+                    finally
+                    {
+                        // Released even if a frame throws, so later data is still taken.
+                        semafor = false;
+                    }
                 }
             }
         }
