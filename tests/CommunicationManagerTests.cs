@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
+using PCComm.Common.Extensions;
 using Xunit;
 
 namespace PCComm.Tests
@@ -123,33 +124,64 @@ namespace PCComm.Tests
             CommunicationManager._nowyNrSeryjnyBCD = new byte[] { 0x44, 0x33, 0x22, 0x11 };
 
             byte[] ramka = CommunicationManager.RFConfig_Hydroclima2_FW1(0x10005733, true);
+            // The cable frame clears bit 0 of the identifier in its own copy only: the radio frame built next keeps it.
+            byte[] radiowa = CommunicationManager.RFConfig_Hydroclima2_FW1(0x10005733, false);
 
             CommunicationManager._aktualizacjaParametrowPracy = CommunicationManager._aktualizacjaParametrowOkresu = false;
             CommunicationManager._aktualizacjaNumeruSeryjnego = CommunicationManager._OMS = false;
             CommunicationManager.AES_Key = new byte[16];
             Assert.Equal("2CCC01" + "4030212B" + "011F" + "0100" + "0008" + "0000" + "3800" + "0000"
                 + "0102030405060708090A0B0C0D0E0F10" + "44332211", CommunicationManager.ByteToHexWithoutSpace(ramka));
+            Assert.StartsWith("2CCD0100000000", CommunicationManager.ByteToHexWithoutSpace(radiowa));
         }
 
         [DllImport("libc")] static extern int socketpair(int domain, int type, int protocol, int[] sv);
         [DllImport("libc")] static extern IntPtr write(int fd, byte[] buf, IntPtr count);
         [DllImport("libc")] static extern IntPtr recv(int fd, byte[] buf, IntPtr count, int flags);
 
-        // Mono cannot open a pseudo-terminal as a serial port; the service port gets one end of a socket pair instead.
-        static int PodlaczPortSerwisowy()
+        // Mono cannot open a pseudo-terminal as a serial port; the port gets one end of a socket pair instead.
+        static int PodlaczPort(SerialPort port)
         {
             var sv = new int[2];
             socketpair(1, 1, 0, sv);
             object strumien = FormatterServices.GetUninitializedObject(typeof(SerialPort).Assembly.GetType("System.IO.Ports.SerialPortStream"));
             strumien.GetType().GetField("fd", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(strumien, sv[1]);
-            UstawPortSerwisowy(strumien);
+            UstawPort(port, strumien);
             return sv[0];
         }
 
-        static void UstawPortSerwisowy(object strumien)
+        static void UstawPort(SerialPort port, object strumien)
         {
-            typeof(SerialPort).GetField("stream", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(CommunicationManager.comPortService, strumien);
-            typeof(SerialPort).GetField("is_open", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(CommunicationManager.comPortService, strumien != null);
+            typeof(SerialPort).GetField("stream", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(port, strumien);
+            typeof(SerialPort).GetField("is_open", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(port, strumien != null);
+        }
+
+        // The rfmRx3 receiver wraps each radio frame: C0, a 10-byte header (2nd byte 0x20), the frame, 2 check bytes, C0.
+        [Fact]
+        public void Rx3FramesAfterAStrayByteAreEachTaken()
+        {
+            byte[] slip = new byte[] { 0xC0 }.Concat(new byte[] { 0, 0x20, 0, 0, 0, 0, 0, 0, 0, 0 }.Concat(Ramka(Klucz)).Concat(new byte[2]).ToArray().PrepareSLIPmessage()).Concat(new byte[] { 0xC0 }).ToArray();
+            Wstrzyknij(new byte[0]);
+            CommunicationManager.buffer_injection = false;
+            int radio = PodlaczPort(CommunicationManager.comPort);
+            try
+            {
+                var comm = new CommunicationManager();
+                // A stray byte before the first frame.
+                byte[] zBledem = new byte[] { 0x00 }.Concat(slip).ToArray();
+                write(radio, zBledem, (IntPtr)zBledem.Length);
+                comm.ObslugaPrzerwaniaTX3();
+                Assert.Single(CommunicationManager.listaOdczytow);
+
+                CommunicationManager.listaOdczytow.Clear();
+                write(radio, slip, (IntPtr)slip.Length);
+                comm.ObslugaPrzerwaniaTX3();
+                Assert.Single(CommunicationManager.listaOdczytow);
+            }
+            finally
+            {
+                UstawPort(CommunicationManager.comPort, null);
+            }
         }
 
         [Fact]
@@ -161,7 +193,7 @@ namespace PCComm.Tests
             var uchwyt = okno.Handle;
             comm.DisplayWindow = okno;
             CommunicationManager.TrybTransmisji = CommunicationManager.TrybTransmisjiEnum.Konfiguracja;
-            int urzadzenie = PodlaczPortSerwisowy();
+            int urzadzenie = PodlaczPort(CommunicationManager.comPortService);
             try
             {
                 // 0x21: serial 10005733, version 0x83, type 0x08, public key 0x12345678, CRC-16/EN-13757
@@ -175,7 +207,7 @@ namespace PCComm.Tests
             }
             finally
             {
-                UstawPortSerwisowy(null);
+                UstawPort(CommunicationManager.comPortService, null);
                 CommunicationManager.TrybTransmisji = CommunicationManager.TrybTransmisjiEnum.BrakAkcji;
             }
         }

@@ -165,6 +165,13 @@ namespace PCComm.Tests
                 Klik(f, "btUsunWodomierz_Click");
                 Assert.Equal(1, f.gvLista.Rows.Count);
                 Assert.False(File.Exists(f.plikAktualnejListy));
+
+                // Confirmed with no row selected: the list is rewritten and nothing is deleted.
+                f.chNiePytaj.Checked = true;
+                f.gvLista.ClearSelection();
+                Klik(f, "btUsunWodomierz_Click");
+                Assert.Equal(new[] { "W1" }, Kolumna(f.gvLista, 0));
+                Assert.True(File.Exists(f.plikAktualnejListy));
             }
         }
 

@@ -114,15 +114,17 @@ namespace PCComm.Tests
                 f.gvOdczytyKB[f.colOdczytyKBradio.Index, 0].Value = "21000101";
                 f.gvOdczytyKB[f.colOdczytyKB_C2R.Index, 0].Value = "3";
                 f.gvOdczytyKB[f.colOdczytyKB_C3R.Index, 0].Value = "4";
+                f.gvOdczytyKB.Rows.Add(); // a KB row with its number only, as a follow-up packet without its 0x61 leaves it
+                f.gvOdczytyKB[f.colOdczytyKBradio.Index, 1].Value = "21000103";
                 f.gvOdczytyKA.Rows.Add();
                 f.gvOdczytyKA[f.colOdczytyKA_RadioNo.Index, 0].Value = "21000102";
                 f.gvOdczytyKA[f.colOdczytyKA_TON1.Index, 0].Value = "18";
                 Klik(f, "btAnalizaPobierz_Click");
 
-                Assert.Equal(new object[] { "21000101", "21000102" }, f.gvAnalizy.Rows.Cast<DataGridViewRow>().Select(w => w.Cells[f.colAnalizy_RadioNr.Index].Value));
+                Assert.Equal(new object[] { "21000101", "21000103", "21000102" }, f.gvAnalizy.Rows.Cast<DataGridViewRow>().Select(w => w.Cells[f.colAnalizy_RadioNr.Index].Value));
                 Assert.Equal(21.0, f.gvAnalizy[f.colAnalizy_RFM_TON1.Index, 0].Value);
                 Assert.Equal(7, f.gvAnalizy[f.colAnalizy_KB_C2R_and_C3R.Index, 0].Value);
-                Assert.Equal(18.0, f.gvAnalizy[f.colAnalizy_KA_TON1.Index, 1].Value);
+                Assert.Equal(18.0, f.gvAnalizy[f.colAnalizy_KA_TON1.Index, 2].Value);
             }
         }
 

@@ -70,6 +70,15 @@ namespace PCComm.Tests
             Assert.Equal("HUB12345 readings", f.MessageSubject);
             Assert.Equal(new[] { "2C44B409", "0102AABB" }, f.Readings.Select(b => BitConverter.ToString(b).Replace("-", "")));
             Assert.Equal(3, f.ReadingsFiles.Single().ReadingsCount);
+
+            // A zip written on Windows (CRLF lines).
+            ms = new MemoryStream();
+            using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+            using (var w = new StreamWriter(zip.CreateEntry("HUB12345.txt").Open()))
+                w.Write("HUB12345 readings\r\n2C 44 B4 09\r\n0102AABB");
+            (url, req) = Serve(ms.ToArray(), "application/zip");
+            res = PortalReader.GetReadings(DateTime.Today.AddDays(-1), new List<string> { "HUB12345" }, TempDir(), url + "api/readings", "tok");
+            Assert.Equal(new[] { "2C44B409", "0102AABB" }, Assert.Single(res).Readings.Select(b => BitConverter.ToString(b).Replace("-", "")));
         }
 
         [Fact]

@@ -151,10 +151,12 @@ namespace PCComm.Tests
                     Assert.Equal(1234, r.GetCell(11).NumericCellValue);
                 }
 
+                f.lbExportSelected.Items.Add("003. Ulica");
                 ZapiszJako(Plik("odczyty.xml"), 3);
                 Klik(f, "btZapiszWlasnyFormatOdczytow_Click");
                 string xml = File.ReadAllText(Plik("odczyty.xml"), Encoding.GetEncoding(1250));
                 Assert.Contains("<ss:Data ss:Type=\"Number\">1234</ss:Data>", xml);
+                Assert.Contains("<ss:Data ss:Type=\"String\">Polna</ss:Data>", xml);
                 using (RegistryKey k = Registry.CurrentUser.OpenSubKey(Klucz))
                     Assert.Equal("3", k.GetValue("defaultReadingsFormat"));
             }

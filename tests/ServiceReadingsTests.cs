@@ -110,13 +110,14 @@ namespace PCComm.Tests
         [Fact]
         public void KbReadOverServiceCableFillsKbGrid()
         {
+            f.panKolorMiesiecznaAktualizacja.BackColor = System.Drawing.Color.Navy;
             Klik(f, "btOdczytKB_Click");
             Assert.Equal(f.comm.ed("langOczekiwanie"), f.btOdczytKB.Text);
 
             Assert.StartsWith("0522" + Hash, Kabel(Zgloszenie));
             Assert.StartsWith("0566" + Hash, Kabel("FA"));
             Assert.StartsWith("0567" + Hash, Kabel("61" + Apl));
-            Assert.StartsWith("0568" + Hash, Kabel("62" + Apl));
+            Assert.StartsWith("0568" + Hash, Kabel("62" + Apl.Remove(28, 4).Insert(28, "0132"))); // monthly DOP 2025-01-01
             Assert.StartsWith("0569" + Hash, Kabel("63" + Apl));
             Assert.StartsWith("032C0000", Kabel("64" + Apl));
             Kabel("FB000000000000" + Apl);
@@ -125,6 +126,7 @@ namespace PCComm.Tests
             DataGridViewRow w = f.gvOdczytyKB.Rows.Cast<DataGridViewRow>().Single();
             Assert.Equal("10005733", w.Cells[f.colOdczytyKBradio.Index].Value);
             Assert.Equal(12345.0, w.Cells[f.colOdczytyKB_C.Index].Value);
+            Assert.Equal("2025.01.01", w.Cells[f.colOdczytyKB_DOPm.Index].Value);
             Assert.Equal("10005733", f.gvAckKonfiguracje[f.colOdczytyKonfiguracje_RadioNr.Index, 0].Value);
         }
 
