@@ -89,7 +89,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J43_SaveSettings_EncodingAutosaveAndCompletenessComeBack()
+        public void SaveSettings_EncodingAutosaveAndCompletenessComeBack()
         {
             bool autozapis, komplet;
             using (frmMain f = Odblokowany())
@@ -110,7 +110,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J43_WithoutConfigurationRightTheTabStaysClosed()
+        public void WithoutConfigurationRightTheTabStaysClosed()
         {
             using (frmMain f = Odblokowany())
             {
@@ -122,7 +122,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J44_BackToPolish_ShowsPolishEncodingPanelsAfterRestart()
+        public void BackToPolish_ShowsPolishEncodingPanelsAfterRestart()
         {
             Rejestr("language", "en");
             using (frmMain f = Odblokowany())
@@ -143,7 +143,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J45_ColumnsMovedWithTheArrowsHideTheRestAndKeepTheirOrder()
+        public void ColumnsMovedWithTheArrowsHideTheRestAndKeepTheirOrder()
         {
             string a, b, c;
             using (frmMain f = Odblokowany())
@@ -175,7 +175,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J46_GlobalKey_UnlockedTypedAndSavedIsTheKeyAfterRestart()
+        public void GlobalKey_UnlockedTypedAndSavedIsTheKeyAfterRestart()
         {
             using (frmMain f = Odblokowany())
             {
@@ -196,7 +196,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J46_KeysFile_ChosenThenMergedIsLoadedAtNextStart()
+        public void KeysFile_ChosenThenMergedIsLoadedAtNextStart()
         {
             string plik = folder + "moje.keys", dodatkowy = folder + "nowe.keys";
             File.WriteAllText(dodatkowy, "21000101;00112233445566778899AABBCCDDEEFF\n21000102;FFEEDDCCBBAA99887766554433221100\n");
@@ -221,7 +221,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J46_MergeKeepsKnownKeysAndAWrongFileChangesNothing()
+        public void MergeKeepsKnownKeysAndAWrongFileChangesNothing()
         {
             string plik = folder + "a.keys", zly = folder + "zly.keys", dodatkowy = folder + "b.keys";
             File.WriteAllText(plik, "21000101;00000000000000000000000000000001\n");
@@ -239,7 +239,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J47_SaveLogNow_WritesTheBufferIntoTheChosenFolder()
+        public void SaveLogNow_WritesTheBufferIntoTheChosenFolder()
         {
             CommunicationManager.listaOdczytow.Clear();
             using (frmMain f = Odblokowany())
@@ -260,7 +260,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J47_EmptyBufferOrMissingFolderWritesNoLog()
+        public void EmptyBufferOrMissingFolderWritesNoLog()
         {
             CommunicationManager.listaOdczytow.Clear();
             using (frmMain f = Odblokowany())
@@ -277,7 +277,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J47_LogEnable_WritesTheBufferEveryInterval()
+        public void LogEnable_WritesTheBufferEveryInterval()
         {
             CommunicationManager.listaOdczytow.Clear();
             using (frmMain f = Odblokowany())
@@ -298,7 +298,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J48_DecodeKey_SuperadminSetsItLocksItAndItComesBack()
+        public void DecodeKey_SuperadminSetsItLocksItAndItComesBack()
         {
             using (frmMain f = Odblokowany())
             {
@@ -320,7 +320,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J49_AdminPasswordIsStoredHashedAndLogOutForgetsTheUser()
+        public void AdminPasswordIsStoredHashedAndLogOutForgetsTheUser()
         {
             Rejestr("defaultUser", "Jan");
             Rejestr("user1", "Jan|1");
@@ -342,7 +342,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J49_PasswordWithAForbiddenCharacterIsNotStored()
+        public void PasswordWithAForbiddenCharacterIsNotStored()
         {
             using (frmMain f = Odblokowany())
             {
@@ -353,7 +353,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J50_Mailbox_PushedToOnlineModeAndBackAfterRestart()
+        public void Mailbox_PushedToOnlineModeAndBackAfterRestart()
         {
             using (frmMain f = Odblokowany())
             {
@@ -403,7 +403,7 @@ namespace PCComm.Tests
         static void Zamknij(frmMain f) => Klik(f, "frmMain_FormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
 
         [Fact]
-        public void J51_ClosingInEnglishAsksTheEnglishUpdatePathForTheVersion()
+        public void ClosingInEnglishAsksTheEnglishUpdatePathForTheVersion()
         {
             Rejestr("language", "en");
             var (url, sciezka) = Serwer("\"0.0.1\"\r\n");
@@ -420,7 +420,7 @@ namespace PCComm.Tests
         }
 
         [Fact]
-        public void J51_UpdateCheckOffLeavesTheVersionFileAlone()
+        public void UpdateCheckOffLeavesTheVersionFileAlone()
         {
             Rejestr("UpdateCheck", "0");
             using (frmMain f = Odblokowany())

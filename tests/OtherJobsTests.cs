@@ -13,7 +13,7 @@ using Xunit;
 
 namespace PCComm.Tests
 {
-    // About tab, analysis tab, hidden windows and codes, closing the program (jobs J52-J61).
+    // About tab, analysis tab, hidden windows and codes, closing the program.
     public class OtherJobsTests : OknoProgramu
     {
         const string Klucz = "Software\\WelnoTix\\Hydroclima";

@@ -132,7 +132,6 @@ namespace PCComm.Tests
             using (RegistryKey k = Registry.CurrentUser.OpenSubKey(Klucz)) return k?.GetValue(nazwa)?.ToString();
         }
 
-        // J1
         [Fact]
         public void RadioPortFromRegistryFailsToOpenAndCloseRestoresButtons()
         {
@@ -160,7 +159,7 @@ namespace PCComm.Tests
             }
         }
 
-        // J1: once the radio port is open, the watchdog pings an RFM-RX2 receiver.
+        // Once the radio port is open, the watchdog pings an RFM-RX2 receiver.
         [Fact]
         public void OpenRadioPortIsPingedByWatchdogAndClosed()
         {
@@ -177,7 +176,6 @@ namespace PCComm.Tests
             }
         }
 
-        // J2
         [Fact]
         public void SecondPortFailsOnWrongNameAndWhenOpenCarriesOgoCommand()
         {
@@ -199,7 +197,6 @@ namespace PCComm.Tests
             }
         }
 
-        // J3
         [Fact]
         public void ServicePortFailsOnWrongNameAndClosesWhenOpen()
         {
@@ -222,7 +219,6 @@ namespace PCComm.Tests
             }
         }
 
-        // J4
         [Fact]
         public void ListLoadedFromStartGoesToReadingsWithBufferedReading()
         {
@@ -255,7 +251,6 @@ namespace PCComm.Tests
             }
         }
 
-        // J5
         [Fact]
         public void BufferSavedToRawLoadsBackInEveryFormat()
         {
@@ -304,7 +299,6 @@ namespace PCComm.Tests
             }
         }
 
-        // J6
         [Fact]
         public void BufferSizeIsSetAndBufferClearedOnlyAfterYes()
         {
@@ -322,7 +316,7 @@ namespace PCComm.Tests
             }
         }
 
-        // J7 (typed key; the key from the registry is in MainWindowTests)
+        // Typed key; the key from the registry is in MainWindowTests.
         [Fact]
         public void TypedWrongActivationKeyKeepsButtonDisabled()
         {
@@ -339,7 +333,6 @@ namespace PCComm.Tests
             }
         }
 
-        // J8
         [Fact]
         public void UnlockCodesShowTheirFunctions()
         {
@@ -393,7 +386,6 @@ namespace PCComm.Tests
             }
         }
 
-        // J12
         [Fact]
         public void TimingOptionsShowWithLagsCodeAndSetSendDelays()
         {
@@ -418,7 +410,6 @@ namespace PCComm.Tests
             }
         }
 
-        // J13
         [Fact]
         public void DevButtonsInjectReadingAndShowTestResults()
         {
