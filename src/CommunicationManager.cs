@@ -371,7 +371,7 @@ namespace PCComm
                 //convert each set of 2 characters to a byte
                 //and add to the array
 
-                comBuffer[i / 2] = (byte)Convert.ToByte(msg.Substring(i, 2), 16);
+                comBuffer[i / 2] = Convert.ToByte(msg.Substring(i, 2), 16);
 
             //return the array
             return comBuffer;

@@ -515,7 +515,7 @@ namespace PCComm
             {
                 sb.Append("               <ss:Cell>\n");
                 // Column names are escaped for < and > so they cannot break the XML.
-                sb.Append(string.Format("                   <ss:Data ss:Type=\"String\">{0}</ss:Data>", (string)odczytyTab.Columns[Convert.ToByte(lbExportSelected.Items[i].ToString().Substring(0, 3))].ColumnName.Replace("<", "&lt;").Replace(">", "&gt;")) + "\n");
+                sb.Append(string.Format("                   <ss:Data ss:Type=\"String\">{0}</ss:Data>", odczytyTab.Columns[Convert.ToByte(lbExportSelected.Items[i].ToString().Substring(0, 3))].ColumnName.Replace("<", "&lt;").Replace(">", "&gt;")) + "\n");
                 sb.Append("              </ss:Cell>\n");
             }
             sb.Append("            </ss:Row>\n");
