@@ -793,16 +793,16 @@ namespace PCComm
             else
             {
                 DateTime givenDate = new DateTime();
-                bool CzyBezRoku = true;
+                bool CzyZRokiem = true;
                 try
                 {
                     givenDate = Convert.ToDateTime(data);
                 }
                 catch
                 {
-                    CzyBezRoku = false;
+                    CzyZRokiem = false;
                 }
-                if (CzyBezRoku)
+                if (CzyZRokiem)
                 {
                     UInt16 aa = (UInt16)(givenDate.Year - 2000);
                     UInt16 b = (UInt16)(givenDate.DayOfYear);
