@@ -19,7 +19,7 @@ namespace PCComm.Tests
         public void KazdyKluczZKoduJestWSlownikuWczytanymPrzezProgram()
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "src", "FRMmain.cs"))) dir = dir.Parent;
+            while (!File.Exists(Path.Combine(dir.FullName, "src", "frmMain.UsersAndDictionary.cs"))) dir = dir.Parent;
             var klucze = Directory.GetFiles(Path.Combine(dir.FullName, "src"), "*.cs", SearchOption.AllDirectories)
                 .Where(f => !f.Contains("/obj/") && !f.Contains("/bin/"))
                 .SelectMany(f => Regex.Matches(File.ReadAllText(f), @"\b(?:ed|Tlumaczenie|GetString)\(\s*""([^""]*)""\s*\)").Cast<Match>())
