@@ -18,7 +18,15 @@ namespace System.IO.Compression
         public static ZipStorer Open(string filename, FileAccess access)
         {
             var stream = new FileStream(filename, FileMode.Open, access == FileAccess.Read ? FileAccess.Read : FileAccess.ReadWrite);
-            return new ZipStorer { archive = new ZipArchive(stream, access == FileAccess.Read ? ZipArchiveMode.Read : ZipArchiveMode.Update) };
+            try
+            {
+                return new ZipStorer { archive = new ZipArchive(stream, access == FileAccess.Read ? ZipArchiveMode.Read : ZipArchiveMode.Update) };
+            }
+            catch
+            {
+                stream.Dispose();
+                throw;
+            }
         }
 
         public List<ZipFileEntry> ReadCentralDir()

@@ -121,7 +121,7 @@ namespace PCComm.Tests
         // control's button; returns the report text and the rows' counter column values.
         static (string raport, object[] c) Importuj(string haslo)
         {
-            Skrzynka(SampleData.H2Readings[0], SampleData.H2Readings[1]);
+            Skrzynka(SampleData.H2Readings[0], SampleData.H2Readings[1], "ZZ");
             using (var form = new frmMain())
             {
                 Rejestr(form, "MailImapServer", "127.0.0.1");
@@ -148,6 +148,8 @@ namespace PCComm.Tests
         {
             var (raport, c) = Importuj(Haslo);
             Assert.Contains("Razem: 2 odczytów", raport);
+            // The third message's zip holds a line that is no hex: the report names it.
+            Assert.Contains("HUB 1 / readings.zip: ", raport);
             Assert.DoesNotContain(DBNull.Value, c);
         }
 

@@ -82,6 +82,14 @@ namespace PCComm.Tests
         }
 
         [Fact]
+        public void PortalReader_ReplyThatIsNoZipIsAnError()
+        {
+            var (url, _) = Serve(Encoding.UTF8.GetBytes("{\"error\":\"unknown hub\"}"), "application/json");
+
+            Assert.Throws<InvalidDataException>(() => PortalReader.GetReadings(DateTime.Today.AddDays(-1), new List<string> { "HUB12345" }, TempDir(), url + "api/readings", "tok"));
+        }
+
+        [Fact]
         public void XLS_FillsHydrolinkTemplateAndSaves()
         {
             var t = new System.Data.DataTable();

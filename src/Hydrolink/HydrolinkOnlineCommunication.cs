@@ -20,7 +20,8 @@ namespace PCComm
     /// Hydrolink-Online mode: on request reads the concentrator mailbox over IMAP (server in the
     /// registry values MailImapServer, MailImapPort), takes the zip attachments of the last
     /// Param_Range days and puts every frame through the radio receive path, so the readings land
-    /// in odczytyTab and the grid as radio readings do. The report shows what was imported.
+    /// in odczytyTab and the grid as radio readings do. The report shows what was imported and
+    /// each attachment that could not be read.
     /// </summary>
     public class HydrolinkOnlineCommunication : UserControl
     {
@@ -101,7 +102,14 @@ namespace PCComm
                         string plik = Path.GetTempFileName();
                         using (FileStream fs = File.Create(plik))
                             zalacznik.Content.DecodeTo(fs);
-                        wynik.AddRange(PortalReader.ProcessZipAttachment(plik));
+                        try
+                        {
+                            wynik.AddRange(PortalReader.ProcessZipAttachment(plik));
+                        }
+                        catch (InvalidDataException ex)
+                        {
+                            report.AppendText(wiadomosc.Subject + " / " + zalacznik.FileName + ": " + ex.Message + "\n");
+                        }
                         File.Delete(plik);
                     }
                 imap.Disconnect(true);

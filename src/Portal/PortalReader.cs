@@ -140,9 +140,10 @@ namespace PCComm.Portal
         internal static List<ZipFileReadings> ProcessZipAttachment(string fileName, bool skipSubject = false)
         {
             var results = new List<ZipFileReadings>();
+            ZipStorer zip = null;
             try
             {
-                var zip = ZipStorer.Open(fileName, FileAccess.Read);
+                zip = ZipStorer.Open(fileName, FileAccess.Read);
                 var dir = zip.ReadCentralDir();
                 foreach (var entry in dir)
                 {
@@ -188,7 +189,11 @@ namespace PCComm.Portal
                 }
                 zip.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                zip?.Close();
+                throw new InvalidDataException(ex.Message, ex);
+            }
             return results;
         }
 
